@@ -1,0 +1,62 @@
+using DT_Virtual_Accounts.Data;
+using DT_Virtual_Accounts.Forms;
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using Xunit;
+
+namespace DT_Virtual_Accounts.Tests
+{
+    public class ReportGraphFormTests
+    {
+        static List<GraphData> Points(List<Transaction> transactions, string groupBy, int flip = 1)
+        {
+            using (ReportGraphForm form = new ReportGraphForm())
+            {
+                form.Init(transactions, groupBy, flip);
+                FieldInfo field = typeof(ReportGraphForm).GetField("groupedData", BindingFlags.NonPublic | BindingFlags.Instance);
+                return (List<GraphData>)field.GetValue(form);
+            }
+        }
+
+        static Transaction T(int year, int month, int day, decimal payment, decimal deposit)
+        {
+            return new Transaction { Date = new DateTime(year, month, day), Payment = payment, Deposit = deposit };
+        }
+
+        [Theory]
+        [InlineData(1)]
+        [InlineData(-1)]
+        public void Init_GroupsByMonthInDateOrder(int flip)
+        {
+            List<Transaction> transactions = new List<Transaction>
+            {
+                T(2026, 3, 20, 40, 0),
+                T(2025, 3, 1, 0, 10),
+                T(2026, 1, 5, 0, 100),
+                T(2026, 3, 2, 0, 500),
+            };
+
+            List<GraphData> points = Points(transactions, "month", flip);
+
+            Assert.Equal(new[] { new DateTime(2025, 3, 1), new DateTime(2026, 1, 1), new DateTime(2026, 3, 1) }, points.Select(p => p.Date));
+            Assert.Equal(new[] { 10m * flip, 100m * flip, 460m * flip }, points.Select(p => p.Amount));
+        }
+
+        [Fact]
+        public void Init_WithNoTransactionsOrUnknownGrouping_DrawsNothing()
+        {
+            Assert.Empty(Points(new List<Transaction>(), "month"));
+            Assert.Empty(Points(new List<Transaction> { T(2026, 1, 5, 0, 100) }, "year"));
+        }
+
+        [Fact]
+        public void ConvertHexToColor_ReadsHexOrGivesTransparent()
+        {
+            Assert.Equal(Color.Red.ToArgb(), ReportGraphForm.ConvertHexToColor("ff0000").ToArgb());
+            Assert.Equal(Color.Transparent, ReportGraphForm.ConvertHexToColor(""));
+        }
+    }
+}
