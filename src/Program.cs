@@ -12,11 +12,12 @@ namespace DT_Virtual_Accounts
         [STAThread]
         static void Main(string[] args)
         {
-            AllData data;
-            using (StreamReader reader = new StreamReader(args[0]))
-            {
-                data = (AllData)new XmlSerializer(typeof(AllData)).Deserialize(reader);
-            }
+            AllData data = new AllData();
+            if (args.Length > 0)
+                using (StreamReader reader = new StreamReader(args[0]))
+                {
+                    data = (AllData)new XmlSerializer(typeof(AllData)).Deserialize(reader);
+                }
             int flip = args.Length > 1 ? int.Parse(args[1]) : 1;
 
             ReportGraphForm form = new ReportGraphForm();

@@ -5,6 +5,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace DT_Virtual_Accounts.Tests
@@ -50,6 +52,44 @@ namespace DT_Virtual_Accounts.Tests
         {
             Assert.Empty(Points(new List<Transaction>(), "month"));
             Assert.Empty(Points(new List<Transaction> { T(2026, 1, 5, 0, 100) }, "year"));
+        }
+
+        [Fact]
+        public void Init_BeforeShow_DrawsLineWhenPainted()
+        {
+            using (ReportGraphForm form = new ReportGraphForm())
+            {
+                form.Init(new List<Transaction> { T(2026, 1, 5, 0, 100), T(2026, 2, 5, 0, 300) }, "month");
+                form.Show();
+                Bitmap screen = new Bitmap(form.ClientSize.Width, form.ClientSize.Height);
+                bool red = false;
+                for (int i = 0; i < 50 && !red; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                    using (Graphics g = Graphics.FromImage(screen))
+                        g.CopyFromScreen(form.PointToScreen(Point.Empty), Point.Empty, screen.Size);
+                    for (int x = 0; x < screen.Width && !red; x += 2)
+                        for (int y = 0; y < screen.Height && !red; y++)
+                            red = screen.GetPixel(x, y).ToArgb() == Color.Red.ToArgb();
+                }
+                Assert.True(red);
+            }
+        }
+
+        [Fact]
+        public void Main_WithoutArguments_OpensEmptyWindow()
+        {
+            EventHandler close = (s, e) => Application.OpenForms[0].Close();
+            Application.Idle += close;
+            try
+            {
+                typeof(ReportGraphForm).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] });
+            }
+            finally
+            {
+                Application.Idle -= close;
+            }
         }
 
         [Fact]

@@ -19,6 +19,7 @@ namespace DT_Virtual_Accounts.Forms
         private void ReportGraphForm_Load(object sender, EventArgs e)
         {
             this.Resize += new EventHandler(OnDraw);
+            this.Paint += new PaintEventHandler(OnDraw);
         }
 
         public void Init(List<Transaction> transactions, string groupBy, int flipCreditDebit = 1)
@@ -88,6 +89,8 @@ namespace DT_Virtual_Accounts.Forms
                 g.DrawLine(skyPen, lastPoint, newPoint);
                  lastPoint = newPoint;
             }
+            skyPen.Dispose();
+            g.Dispose();
 
         }
 
