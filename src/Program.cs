@@ -21,8 +21,6 @@ namespace DT_Virtual_Accounts
             int flip = args.Length > 1 ? int.Parse(args[1]) : 1;
 
             ReportGraphForm form = new ReportGraphForm();
-            form.Show();
-            Application.DoEvents();
             form.Init(data.Transactions, "month", flip);
             Application.Run(form);
         }
