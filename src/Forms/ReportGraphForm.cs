@@ -78,7 +78,7 @@ namespace DT_Virtual_Accounts.Forms
             int dataCount = groupedData.Count;
             decimal groupWidth = totalWidth / dataCount;
 
-            Pen skyPen = new Pen(ConvertHexToColor("ff0000"), 2);
+            Pen linePen = new Pen(ConvertHexToColor("ff0000"), 2);
             Point lastPoint = AmountToPoint(groupedData[0].Amount, min, max, totalHeight, horizontalStartPoint, baseLine);
 
 
@@ -86,10 +86,10 @@ namespace DT_Virtual_Accounts.Forms
             {
                 horizontalStartPoint += groupWidth;
                 Point newPoint = AmountToPoint(groupedData[i].Amount, min, max, totalHeight, horizontalStartPoint, baseLine);
-                g.DrawLine(skyPen, lastPoint, newPoint);
+                g.DrawLine(linePen, lastPoint, newPoint);
                  lastPoint = newPoint;
             }
-            skyPen.Dispose();
+            linePen.Dispose();
             g.Dispose();
 
         }
