@@ -31,18 +31,18 @@ namespace DT_Virtual_Accounts.Forms
             groupedData = new List<GraphData>();
             if(groupBy == "month")
             {
-                DateTime last = DateTime.Parse("01-01-1900");
+                DateTime lastMonth = DateTime.Parse("01-01-1900");
                 GraphData d = null;
                 foreach(Transaction t in transactions)
                 {
-                    DateTime temp = DateTime.Parse(t.Date.ToString("MM-yyyy"));
-                    if(temp.ToString("MM-yyyy") != last.ToString("MM-yyyy"))
+                    DateTime month = DateTime.Parse(t.Date.ToString("MM-yyyy"));
+                    if(month.ToString("MM-yyyy") != lastMonth.ToString("MM-yyyy"))
                     {
                         if(d != null)
                             groupedData.Add(d);
-                        last = temp;
+                        lastMonth = month;
                         d = new GraphData();
-                        d.Date = temp;
+                        d.Date = month;
                         d.Amount = flipCreditDebit* (t.Deposit - t.Payment);
                     }
                     else
